@@ -1,0 +1,28 @@
+using UnityEngine;
+
+public class LookAtCamera : MonoBehaviour
+{
+  public Camera theCamera;
+
+  public bool alwaysLookAt = false;
+
+  /// <summary>
+  /// Turns toward the main camera once on start. Per-frame turning happens only when alwaysLookAt
+  /// is set.
+  /// </summary>
+  void Start()
+  {
+    if (!theCamera) {
+      theCamera = Camera.main;
+    }
+
+    transform.LookAt(Camera.main.transform);
+  }
+
+  void Update()
+  {
+    if (alwaysLookAt) {
+      transform.LookAt (Camera.main.transform);
+    }
+  }
+}
