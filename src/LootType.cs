@@ -1,0 +1,7 @@
+public enum LootType
+{
+  Money,
+  Health,
+  Ammo,
+  Experience
+}
