@@ -12,7 +12,9 @@ public static class Program
     new GameObject("Loot").AddComponent<LootManager>().hpTextColour = new Color { r = 1, a = 1 };
     GameObject coin = new GameObject("Coin");
     coin.AddComponent<SpinAndBounce>().spinRate = 90;
-    coin.AddComponent<LookAtCamera>();
+    Camera side = new GameObject("Side").AddComponent<Camera>();
+    side.transform.position = new Vector3 { x = 10 };
+    coin.AddComponent<LookAtCamera>().theCamera = side;
     new GameObject("Sparks").AddComponent<ParticleSystem>().gameObject.AddComponent<DestroyParticleSystem>();
 
     LootManager.IncreaseLoot(LootType.Money, 25);

@@ -7,8 +7,8 @@ public class LookAtCamera : MonoBehaviour
   public bool alwaysLookAt = false;
 
   /// <summary>
-  /// Turns toward the main camera once on start. Per-frame turning happens only when alwaysLookAt
-  /// is set.
+  /// Turns toward theCamera (else the main camera) once on start. Per-frame turning happens only
+  /// when alwaysLookAt is set.
   /// </summary>
   void Start()
   {
@@ -16,13 +16,13 @@ public class LookAtCamera : MonoBehaviour
       theCamera = Camera.main;
     }
 
-    transform.LookAt(Camera.main.transform);
+    transform.LookAt(theCamera.transform);
   }
 
   void Update()
   {
     if (alwaysLookAt) {
-      transform.LookAt (Camera.main.transform);
+      transform.LookAt (theCamera.transform);
     }
   }
 }

@@ -22,7 +22,7 @@ public class ScriptTests
   [Fact]
   public void CoinFacedTheCameraOnStartThenOnlySpun()
   {
-    Assert.Equal(180 + 90 * Time.time, coin.transform.eulerAngles.y, 3);
+    Assert.Equal(90 + 90 * Time.time, coin.transform.eulerAngles.y, 3);
   }
 
   [Fact]
