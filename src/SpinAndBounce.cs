@@ -13,7 +13,7 @@ public class SpinAndBounce : MonoBehaviour
   /// offset peaks at 0.25/100 = 0.0025 units.
   /// </summary>
   void Update() {
-    transform.Rotate (0.0f, (this.spinRate * Time.deltaTime), 0.0f);
-    transform.Translate (0.0f, Mathf.Sin (Time.time * this.bounceSpeed) * (this.bounceAmount / 100), 0.0f);
+    transform.Rotate (0.0f, spinRate * Time.deltaTime, 0.0f);
+    transform.Translate (0.0f, Mathf.Sin (Time.time * bounceSpeed) * (bounceAmount / 100), 0.0f);
   }
 }
