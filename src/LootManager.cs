@@ -47,9 +47,9 @@ public class LootManager : MonoBehaviour
   /// name, so each of the four named objects must exist with TextMesh and Renderer components.
   /// </summary>
   void Update() {
-    GameObject tmNode = GameObject.Find ("TEXT money");
-    tmNode.GetComponent<TextMesh> ().text = "$" + moneyTotal;
-    tmNode.GetComponent<Renderer>().material.color = moneyTextColour;
+    GameObject moneyNode = GameObject.Find ("TEXT money");
+    moneyNode.GetComponent<TextMesh> ().text = "$" + moneyTotal;
+    moneyNode.GetComponent<Renderer>().material.color = moneyTextColour;
 
     GameObject hpNode = GameObject.Find ("TEXT hp");
     hpNode.GetComponent<TextMesh> ().text = "HP - " + hpTotal;
